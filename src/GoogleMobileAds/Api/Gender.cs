@@ -1,0 +1,17 @@
+namespace GoogleMobileAds.Api
+{
+    #region Unity
+
+
+    #endregion
+
+    /// <summary>
+    /// Unknown is 0 and so the default, Male 1, Female 2.
+    /// </summary>
+    public enum Gender
+    {
+        Unknown = 0,
+        Male,
+        Female,
+    }
+}

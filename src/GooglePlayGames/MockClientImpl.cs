@@ -1,0 +1,11 @@
+using System;
+using GooglePlayGames.BasicApi;
+
+namespace GooglePlayGames
+{
+    /// <summary>
+    /// The outcome of the progress report arrives through the bool callback, not as a return value.
+    /// </summary>
+    internal delegate void ReportProgress(
+        string id, double progress, Action<bool> callback);
+}

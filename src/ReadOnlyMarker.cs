@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty class; it has no members or behaviour.
+/// </summary>
+public class ReadOnlyMarker {
+}
