@@ -116,6 +116,16 @@ public class Bus_Selection : MonoBehaviour
         }
     }
 
+    public void LevelSelect(int level)
+    {
+        if (PlayerPrefs.GetInt("SoundOnOff") == 0)
+        {
+            button.Play();
+        }
+        PlayerPrefs.SetInt("LevelNumber", level);
+        Application.LoadLevel(2);
+    }
+
     public void left()
     {
         if (PlayerPrefs.GetInt("SoundOnOff") == 0)

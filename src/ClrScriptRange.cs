@@ -32,10 +32,12 @@ public class ClrScriptRange : MonoBehaviour {
 		if (Mats[0] == black) {
 
 			pradoclrRange = false;
+			PlayerPrefs.SetInt ("Buscolor", 0);
 			Mats[0] = red;
 			TrainBody.GetComponent<Renderer>().materials = Mats;
 		} else {
 			pradoclrRange = true;
+			PlayerPrefs.SetInt ("Buscolor", 1);
 			Mats[0] = black;
 			TrainBody.GetComponent<Renderer>().materials = Mats;
 }

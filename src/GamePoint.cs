@@ -427,6 +427,9 @@ TextSld.text = ((int)timeincr*20).ToString() + "%";
 			{
 			Debug .Log("wining plus one....................");
 				PlayerPrefs.SetInt("LevelNumber",PlayerPrefs.GetInt("LevelNumber")+1);
+				// lockNumb keeps the highest level reached, which unlocks the vehicles in Bus_Selection.
+				if(PlayerPrefs.GetInt("LevelNumber") > PlayerPrefs.GetInt("lockNumb"))
+					PlayerPrefs.SetInt("lockNumb",PlayerPrefs.GetInt("LevelNumber"));
 				WinCan();
 				win1=false;
 			

@@ -110,6 +110,7 @@ public class PauseSetting : MonoBehaviour {
         admob.Admob.Instance().removeBanner("defaultBanner");
         levelbool = true;
         Bus_Selection.lvlp = true;
+        Application.LoadLevel("PlayScreen1");
     }
     public void MainMenu()
     {

@@ -403,7 +403,7 @@ public class win : MonoBehaviour {
 				anim [1].transform.localPosition = new Vector3 (425.1f, 623.2f, 1076.96f);
 				anim [1].transform.localEulerAngles = new Vector3 (-0.003f, 182.62f, 0.0f);
 				cube.transform.localPosition = new Vector3 (0f, 2.36f, -6.12f);
-				dumanim [6].SetActive (true);
+				dumanim [8].SetActive (true);
 				Debug.Log ("count0++++++++");
 			}
 			if (PlayerPrefs.GetInt ("LevelNumber") == 20) {
