@@ -51,7 +51,7 @@ public static class Program
                 break;
             case "touch":
                 var target = Script(words[1], true);
-                var other = Engine.objects.FirstOrDefault(o => o.activeInHierarchy && o.tag == words[3]);
+                var other = GameObject.FindWithTag(words[3]);
                 if (target == null) break;
                 if (target.GetType().GetMethod(words[2], BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance) == null) Console.WriteLine("unknown method: " + words[1] + "." + words[2]);
                 else if (other == null) Console.WriteLine("no active object tagged " + words[3]);
