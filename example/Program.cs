@@ -1,6 +1,7 @@
 // The start: plays Unity's part. It builds the build list's three scenes in code, as their scene files
 // would hold them, loads the first and runs the player loop on the player's commands, one a line.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -12,6 +13,14 @@ using UnityEngine.UI;
 public static class Program
 {
     const float frame = 0.02f;
+
+    /// <summary>The buttons whose state the scripts set, by the method that each one calls.</summary>
+    static readonly Dictionary<string, string> buttons = new Dictionary<string, string>
+    {
+        ["Bus_Selection.BusSelect"] = "Selectbutton",
+        ["Bus_Selection.left"] = "leftbtn",
+        ["Bus_Selection.Right"] = "rightbtn",
+    };
 
     public static void Main() => Run(Console.In);
 
@@ -47,6 +56,7 @@ public static class Program
                 var script = Script(name[0], false);
                 var method = script?.GetType().GetMethod(name[1], BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
                 if (script != null && method == null) Console.WriteLine("unknown method: " + words[1]);
+                else if (method != null && buttons.TryGetValue(words[1], out var button) && !Pressable(button)) Console.WriteLine("button hidden or disabled: " + button);
                 else if (method != null) Engine.Call(script, method, method.GetParameters().Select(p => (object)int.Parse(words[2])).ToArray());
                 break;
             case "touch":
@@ -83,6 +93,13 @@ public static class Program
         var script = type == null ? null : Engine.Find(type).FirstOrDefault(c => !active || c.gameObject.activeInHierarchy);
         if (script == null) Console.WriteLine(type == null ? "unknown type: " + typeName : "no " + (active ? "active " : "") + typeName + " in " + Engine.scene);
         return script;
+    }
+
+    /// <summary>Whether a player can press that button: shown and, where it is a Button, interactable.</summary>
+    static bool Pressable(string button)
+    {
+        var o = Engine.objects.First(x => x.name == button);
+        return o.activeInHierarchy && o.GetComponent<Button>()?.interactable != false;
     }
 
     static void Show()

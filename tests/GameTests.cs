@@ -153,6 +153,9 @@ public class GameTests
             yield return "wait 7\ntap PlayScreen.play\ntap Bus_Selection.left";
             Assert.True(Active("truck14") && !Active("truck12") && !Active("backBtn") && !Get<Button>("leftbtn").interactable);
             Assert.True(Active("image1") && !Active("Selectbutton"));
+            yield return "tap Bus_Selection.BusSelect";
+            Assert.Contains("button hidden or disabled: Selectbutton", Printed());
+            Assert.DoesNotContain("BusNumber", PlayerPrefs.All.Select(p => p.Key));
             yield return "tap Bus_Selection.Right";
             Assert.True(Active("truck12") && !Active("truck14") && Active("backBtn") && Active("Selectbutton") && !Active("image1"));
             yield return "tap Bus_Selection.BusSelect";
@@ -464,9 +467,7 @@ public class GameTests
         {
             yield return "wait 7\ntap PlayScreen.play\ntap Bus_Selection.left";
             Assert.True(!Active("Selectbutton") && Active("image1"));
-            yield return "tap Bus_Selection.left";
-            Assert.True(!Active("Selectbutton") && Active("image2"));
-            yield return "tap PlayScreen.TruckbackBtn\ntap PlayScreen.play\ntap Bus_Selection.BusSelect\ntap Bus_Selection.LevelSelect 5\nwait 0.1";
+            yield return "tap Bus_Selection.Right\ntap Bus_Selection.BusSelect\ntap Bus_Selection.LevelSelect 5\nwait 0.1";
             yield return StartRun + "\n" + PickUp + "\n" + Finish + "\ntap PauseSetting.NextButton\nwait 0.1";
             yield return "tap PlayScreen.levelbackBtn\ntap PlayScreen.play\ntap Bus_Selection.left";
             Assert.True(Active("Selectbutton") && !Active("image1"));
