@@ -200,7 +200,7 @@ public class Bus_Selection : MonoBehaviour
         // Right only acts from bus[1]. bus[0] has no lock check, so select always shows.
         if (bus[1].activeInHierarchy)
         {
-            rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = false;
             Debug.Log("msla 5");
             leftbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
             Debug.Log("msla 6");
