@@ -1,5 +1,7 @@
-using System.Collections;using System.Collections.Generic;using UnityEngine;using UnityEngine.UI;
+using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// Trigger at the stop that ends a level. Levels 1 to 10 finish on the first touch by an object
