@@ -1,7 +1,3 @@
-#region Unity
-
-#endregion
-
 /// <summary>
 /// Horizontal is 1 and Vertical is 2 by implicit numbering, so reordering changes stored values.
 /// </summary>

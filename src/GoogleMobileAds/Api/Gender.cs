@@ -1,10 +1,5 @@
 namespace GoogleMobileAds.Api
 {
-    #region Unity
-
-
-    #endregion
-
     /// <summary>
     /// Unknown is 0 and so the default, Male 1, Female 2.
     /// </summary>

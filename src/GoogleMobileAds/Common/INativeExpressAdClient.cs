@@ -1,11 +1,7 @@
 namespace GoogleMobileAds.Common
 {
-    #region Unity
-
     using System;
     using GoogleMobileAds.Api;
-
-    #endregion
 
     /// <summary>
     /// Client side of a native express ad. Load failure is the only event with its own argument
