@@ -48,8 +48,8 @@ public class Bus_Selection : MonoBehaviour
         bus[0].SetActive(false);
         bus[1].SetActive(false);
           
-        rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = false;
-        leftbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+        rightbtn.interactable = false;
+        leftbtn.interactable = true;
 
     }
 
@@ -137,9 +137,9 @@ public class Bus_Selection : MonoBehaviour
         // the next slot.
         if (bus[0].activeInHierarchy)
         {
-            leftbtn.GetComponent<UnityEngine.UI.Button>().interactable = false;
+            leftbtn.interactable = false;
             Debug.Log("msla 1");
-            rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            rightbtn.interactable = true;
             Debug.Log("msla 2");
             bus[0].SetActive(false);
             bus[1].SetActive(true);
@@ -166,9 +166,9 @@ public class Bus_Selection : MonoBehaviour
 
         else if (bus[1].activeInHierarchy)
         {
-            leftbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            leftbtn.interactable = true;
             Debug.Log("msla 3");
-            rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            rightbtn.interactable = true;
             Debug.Log("msla 4");
             bus[0].SetActive(false);
             bus[1].SetActive(false);
@@ -200,9 +200,9 @@ public class Bus_Selection : MonoBehaviour
         // Right only acts from bus[1]. bus[0] has no lock check, so select always shows.
         if (bus[1].activeInHierarchy)
         {
-            rightbtn.GetComponent<UnityEngine.UI.Button>().interactable = false;
+            rightbtn.interactable = false;
             Debug.Log("msla 5");
-            leftbtn.GetComponent<UnityEngine.UI.Button>().interactable = true;
+            leftbtn.interactable = true;
             Debug.Log("msla 6");
             bus[0].SetActive(true);
             bus[1].SetActive(false);
