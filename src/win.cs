@@ -22,7 +22,7 @@ public class win : MonoBehaviour {
 	/// <summary>
 	/// Lets countinc act once, then blocks it until the next trigger-stay step clears it again.
 	/// </summary>
-	bool q;
+	bool counted;
 	public GameObject cube;
 	public GameObject rcc;
 
@@ -59,7 +59,7 @@ public class win : MonoBehaviour {
 	{
 		// Cleared on every physics step the collider stays inside, so countinc acts at most once
 		// per stay step even when several calls are queued.
-		q = false;
+		counted = false;
 		// Only objects tagged "dummy" count. Any other collider is ignored.
 		if (other.gameObject.tag == "dummy") {
 			// Levels 1 to 10 need one touch. Hiding the dummy ends its trigger stays, so winn is
@@ -107,9 +107,9 @@ public class win : MonoBehaviour {
 				other.gameObject.SetActive (false);
 			}
 			else if (PlayerPrefs.GetInt ("LevelNumber") == 11) {
-				// Bus 0: while count is 0, every stay step queues another countinc 2 s ahead and q
-				// limits how many take effect. The dummy stays active, so stays continue, and once
-				// count is 1 the next stay queues winn and hides the dummy.
+				// Bus 0: while count is 0, every stay step queues another countinc 2 s ahead and
+				// counted limits how many take effect. The dummy stays active, so stays continue,
+				// and once count is 1 the next stay queues winn and hides the dummy.
 				if (PlayerPrefs.GetInt ("BusNumber") == 0) {
 					if (count == 0) {
 						Invoke ("countinc", 2f);
@@ -334,8 +334,8 @@ public class win : MonoBehaviour {
 	/// </summary>
 	public void countinc()
 	{
-		// Acts only when a stay step has cleared q since the last call that acted.
-		if (!q) {
+		// Acts only when a stay step has cleared counted since the last call that acted.
+		if (!counted) {
 			count++;
 
 			// Figures pair by level: 11 and 12 use anim[5], 13 and 14 anim[6], 15 and 16 anim[7],
@@ -417,7 +417,7 @@ public class win : MonoBehaviour {
 			
 			}
 
-			q = true;
+			counted = true;
 		}
 	}
 	/// <summary>
