@@ -99,7 +99,7 @@ ImageSld.gameObject.transform.parent.gameObject.SetActive (true);
 
 
 // The fill reaches 1 after 5 seconds of TimerBool.
-ImageSld.fillAmount = timeincr/(5);
+ImageSld.fillAmount = timeincr/5;
 
 // The cast applies to timeincr before the multiply, so the text moves in 20% steps: 2.7 seconds
 // becomes 2 * 20 = "40%".
